@@ -155,6 +155,7 @@ namespace Mojisaku
             // toolStripHuchi
             // 
             this.toolStripHuchi.Dock = System.Windows.Forms.DockStyle.None;
+            this.toolStripHuchi.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
             this.toolStripHuchi.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripLabel1,
             this.toolStripButtonH0,
@@ -317,6 +318,7 @@ namespace Mojisaku
             // toolStripColor
             // 
             this.toolStripColor.Dock = System.Windows.Forms.DockStyle.None;
+            this.toolStripColor.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
             this.toolStripColor.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripLabel3,
             this.toolStripButtonC0,
@@ -449,6 +451,7 @@ namespace Mojisaku
             // 
             // menuStrip1
             // 
+            this.menuStrip1.AutoSize = false;
             this.menuStrip1.Dock = System.Windows.Forms.DockStyle.None;
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ファイルFToolStripMenuItem,
