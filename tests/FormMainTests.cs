@@ -1,0 +1,184 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Mojisaku;
+using Xunit;
+
+public class FormMainTests
+{
+    static readonly Color Body = Color.FromArgb(255, 0, 0);
+    static readonly Color Box = Color.FromArgb(136, 136, 255);
+
+    // Runs body once the form is shown, on a UI thread of its own, as Program runs the form.
+    static void WithForm(Action<FormMain> body)
+    {
+        Exception error = null;
+        Thread thread = new Thread(() =>
+        {
+            FormMain form = new FormMain();
+            form.Shown += (s, e) =>
+            {
+                try { body(form); }
+                catch (Exception ex) { error = ex; }
+                if (!form.IsDisposed) form.Close();
+            };
+            Application.Run(form);
+        });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        thread.Join();
+        if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+    }
+
+    static T Get<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+    }
+
+    static void Raise(Control control, string method, EventArgs args)
+    {
+        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
+    }
+
+    static void Mouse(FormMain form, string method, MouseButtons button, int x, int y)
+    {
+        Raise(Get<PictureBox>(form, "pictureBoxMain"), method, new MouseEventArgs(button, 1, x, y, 0));
+    }
+
+    static void Click(FormMain form, string item)
+    {
+        Get<ToolStripItem>(form, item).PerformClick();
+    }
+
+    // Answers the next modal dialog from a Forms timer, while the click that opens it runs.
+    static void Answer(Action<Form> answer)
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+            if (dialog == null) return;
+            timer.Dispose();
+            answer(dialog);
+        };
+        timer.Start();
+    }
+
+    static T[] All<T>(Control parent)
+    {
+        return parent.Controls.OfType<T>().ToArray();
+    }
+
+    static void Press(Form dialog, string text)
+    {
+        All<Button>(dialog).First(b => b.Text == text).PerformClick();
+    }
+
+    // The colour dialog: its Red, Green and Blue boxes take the colour, then OK.
+    static void PickColor(Color color)
+    {
+        Answer(dialog =>
+        {
+            TextBox[] boxes = All<TextBox>(dialog);
+            boxes[3].Text = color.R.ToString();
+            boxes[4].Text = color.G.ToString();
+            boxes[5].Text = color.B.ToString();
+            Press(dialog, "OK");
+        });
+    }
+
+    // The file dialog: the file name is typed in, then the button pressed; returns the name it offered.
+    static Func<string> PickFile(string path, string button)
+    {
+        string offered = null;
+        Answer(dialog =>
+        {
+            ComboBox name = All<ComboBox>(dialog)[1];
+            offered = name.Text;
+            name.Text = path;
+            Press(dialog, button);
+        });
+        return () => offered;
+    }
+
+    // The picture as pictureBoxMain paints it.
+    static Bitmap Picture(FormMain form)
+    {
+        PictureBox box = Get<PictureBox>(form, "pictureBoxMain");
+        Bitmap bmp = new Bitmap(box.Width, box.Height);
+        box.DrawToBitmap(bmp, new Rectangle(0, 0, box.Width, box.Height));
+        return bmp;
+    }
+
+    static int Count(Bitmap bmp, Color color)
+    {
+        int n = 0;
+        for (int y = 0; y < bmp.Height; y++)
+            for (int x = 0; x < bmp.Width; x++)
+                if (bmp.GetPixel(x, y).ToArgb() == color.ToArgb()) n++;
+        return n;
+    }
+
+    // The smallest rectangle holding every pixel of the colour.
+    static Rectangle Area(Bitmap bmp, Color color)
+    {
+        int left = int.MaxValue, top = int.MaxValue, right = -1, bottom = -1;
+        for (int y = 0; y < bmp.Height; y++)
+            for (int x = 0; x < bmp.Width; x++)
+                if (bmp.GetPixel(x, y).ToArgb() == color.ToArgb())
+                {
+                    left = Math.Min(left, x); top = Math.Min(top, y);
+                    right = Math.Max(right, x); bottom = Math.Max(bottom, y);
+                }
+        return right < 0 ? Rectangle.Empty : Rectangle.FromLTRB(left, top, right + 1, bottom + 1);
+    }
+
+    [Fact]
+    public void StartShowsFirstStringDrawn()
+    {
+        WithForm(form =>
+        {
+            Assert.Contains("ＭＳ ゴシック", Get<ToolStripComboBox>(form, "toolStripComboBoxFontName").Items.Cast<object>());
+            Assert.Equal("文字列１", Get<ToolStripTextBox>(form, "toolStripTextBoxMojiretsu").Text);
+            Assert.True(Get<ToolStripButton>(form, "toolStripButtonSave").Enabled);
+            Bitmap picture = Picture(form);
+            Assert.True(Count(picture, Body) > 0);
+            Assert.True(Count(picture, Box) > 0);
+        });
+    }
+
+    [Fact]
+    public void AboutBoxShowsNameAndVersionAndOkClosesIt()
+    {
+        WithForm(form =>
+        {
+            string title = null, text = null;
+            Answer(dialog =>
+            {
+                title = dialog.Text;
+                text = string.Join(" ", All<Label>(dialog).Select(l => l.Text));
+                Press(dialog, "OK");
+            });
+            Click(form, "バージョン情報AToolStripMenuItem");
+            Assert.Equal("バージョン情報", title);
+            Assert.Contains("文字作", text);
+            Assert.Contains(typeof(FormMain).Assembly.GetName().Version.ToString(), text);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is AboutBox);
+        });
+    }
+
+    [Fact]
+    public void ExitClosesTheWindow()
+    {
+        WithForm(form =>
+        {
+            Click(form, "終了XToolStripMenuItem");
+            Assert.Empty(Application.OpenForms.Cast<Form>());
+        });
+    }
+}
