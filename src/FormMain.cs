@@ -1178,10 +1178,9 @@ namespace Mojisaku
                 this.toolStripButtonI.Checked = fs.HasFlag(FontStyle.Italic);
                 this.toolStripButtonU.Checked = fs.HasFlag(FontStyle.Underline);
                 this.toolStripButtonS.Checked = fs.HasFlag(FontStyle.Strikeout);
-                refColorButton();
-                // This only sets the outline toggles. The thickness and depth menus are refreshed
-                // when their buttons are clicked.
-                setHuchiButton(this.fSetIndex);
+                // The outline toggles, colour buttons and shadow toggle follow the entry. The
+                // thickness and depth menus are refreshed when their buttons are clicked.
+                refButton(this.fSetIndex);
             }
 
             // Cleared only after every control holds the chosen entry's values, so the next user
