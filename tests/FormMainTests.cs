@@ -181,4 +181,88 @@ public class FormMainTests
             Assert.Empty(Application.OpenForms.Cast<Form>());
         });
     }
+
+    [Fact]
+    public void EditingTheStringRedrawsIt()
+    {
+        WithForm(form =>
+        {
+            Rectangle start = Area(Picture(form), Box);
+            Get<ToolStripTextBox>(form, "toolStripTextBoxMojiretsu").Text = "文字";
+            Rectangle shorter = Area(Picture(form), Box);
+            Assert.True(shorter.Width < start.Width);
+            Get<ToolStripComboBox>(form, "toolStripComboBoxFontSize").SelectedItem = "60";
+            Rectangle bigger = Area(Picture(form), Box);
+            Assert.True(bigger.Height > shorter.Height);
+
+            int before = Count(Picture(form), Body);
+            foreach (string style in new[] { "toolStripButtonB", "toolStripButtonI", "toolStripButtonU", "toolStripButtonS" })
+            {
+                Click(form, style);
+                int after = Count(Picture(form), Body);
+                Assert.NotEqual(before, after);
+                before = after;
+            }
+            Get<ToolStripComboBox>(form, "toolStripComboBoxFontName").SelectedItem = "IPAMincho";
+            Assert.NotEqual(before, Count(Picture(form), Body));
+
+            Click(form, "toolStripButtonT");
+            Rectangle vertical = Area(Picture(form), Box);
+            Assert.True(vertical.Height > vertical.Width);
+        });
+    }
+
+    [Fact]
+    public void AddingStringsNumbersPlacesAndLimitsThem()
+    {
+        WithForm(form =>
+        {
+            ToolStripTextBox text = Get<ToolStripTextBox>(form, "toolStripTextBoxMojiretsu");
+            Rectangle first = Area(Picture(form), Box);
+            Click(form, "toolStripButtonAdd");
+            Assert.Equal("文字列２", text.Text);
+            Rectangle two = Area(Picture(form), Box);
+            Assert.Equal(new Rectangle(first.X, first.Y, first.Width + 50, first.Height + 50), two);
+            for (int i = 3; i <= 6; i++) Click(form, "toolStripButtonAdd");
+            Rectangle six = Area(Picture(form), Box);
+            Assert.Equal(new Rectangle(first.X, first.Y, first.Width + 200, first.Height + 200), six);
+            for (int i = 7; i <= 20; i++)
+            {
+                Assert.True(Get<ToolStripButton>(form, "toolStripButtonAdd").Enabled);
+                Click(form, "toolStripButtonAdd");
+            }
+            Assert.Equal("文字列２０", text.Text);
+            Assert.False(Get<ToolStripButton>(form, "toolStripButtonAdd").Enabled);
+        });
+    }
+
+    [Fact]
+    public void ClickingAStringSelectsIt()
+    {
+        WithForm(form =>
+        {
+            ToolStripTextBox text = Get<ToolStripTextBox>(form, "toolStripTextBoxMojiretsu");
+            Click(form, "toolStripButtonAdd");
+            Click(form, "toolStripButtonB");
+            Click(form, "toolStripButtonH0");
+            Click(form, "toolStripButtonK");
+
+            Mouse(form, "OnMouseDown", MouseButtons.Left, 10, 10);
+            Assert.Equal("文字列１", text.Text);
+            Assert.False(Get<ToolStripButton>(form, "toolStripButtonB").Checked);
+            Assert.True(Get<ToolStripButton>(form, "toolStripButtonH1").Checked);
+            Assert.False(Get<ToolStripButton>(form, "toolStripButtonK").Checked);
+            Assert.True(Get<ToolStripButton>(form, "toolStripButtonC1").Enabled);
+            Assert.Equal(Body, Get<ToolStripButton>(form, "toolStripButtonC0").BackColor);
+
+            Mouse(form, "OnMouseDown", MouseButtons.Left, 600, 400);
+            Assert.Equal("文字列１", text.Text);
+            text.Text = "文字列１＋";
+            Mouse(form, "OnMouseDown", MouseButtons.Left, 100, 80);
+            Assert.Equal("文字列２", text.Text);
+            Assert.True(Get<ToolStripButton>(form, "toolStripButtonB").Checked);
+            Mouse(form, "OnMouseDown", MouseButtons.Left, 10, 10);
+            Assert.Equal("文字列１＋", text.Text);
+        });
+    }
 }
