@@ -265,4 +265,77 @@ public class FormMainTests
             Assert.Equal("文字列１＋", text.Text);
         });
     }
+
+    [Fact]
+    public void DraggingAStringMovesItWithTheGrabOffset()
+    {
+        WithForm(form =>
+        {
+            Rectangle start = Area(Picture(form), Box);
+            Mouse(form, "OnMouseDown", MouseButtons.Left, 10, 10);
+            for (int p = 10; p <= 110; p += 10)
+            {
+                Mouse(form, "OnMouseMove", MouseButtons.Left, p, p);
+            }
+            Bitmap dragging = Picture(form);
+            Assert.Equal(0, Count(dragging, Box));
+            Assert.Equal(new Point(100, 100), Area(dragging, Body).Location);
+
+            Raise(Get<PictureBox>(form, "pictureBoxMain"), "OnMouseLeave", EventArgs.Empty);
+            // The box reaches one pixel out from the string; at the start the picture's edge cut that off.
+            Assert.Equal(new Rectangle(99, 99, start.Width + 1, start.Height + 1), Area(Picture(form), Box));
+        });
+    }
+
+    [Fact]
+    public void OutlineTypesEnableTheirButtonsAndDrawTheirRings()
+    {
+        WithForm(form =>
+        {
+            string[] colours = { "toolStripButtonC0", "toolStripButtonC1", "toolStripButtonC2", "toolStripButtonC3", "toolStripButtonC4" };
+            Color[] boxes = { Box, Box, Color.FromArgb(0, 0, 255), Box, Color.FromArgb(0, 0, 255) };
+            int[] reach = { 0, 1, 2, 3, 4 + 1 };
+            int right = 0;
+            for (int type = 0; type <= 4; type++)
+            {
+                Click(form, "toolStripButtonH" + type);
+                for (int c = 0; c <= 4; c++)
+                {
+                    Assert.Equal(c <= type, Get<ToolStripButton>(form, colours[c]).Enabled);
+                }
+                Assert.Equal(type >= 1, Get<ToolStripSplitButton>(form, "toolStripSplitButtonHsize").Enabled);
+                Assert.Equal(type == 4, Get<ToolStripSplitButton>(form, "toolStripSplitButtonOkuyuki").Enabled);
+                // Each ring reaches one pixel further out, and the depth one more.
+                if (type == 0) right = Area(Picture(form), boxes[0]).Right;
+                Assert.Equal(right + reach[type], Area(Picture(form), boxes[type]).Right);
+            }
+
+            Click(form, "toolStripButtonK");
+            Assert.True(Get<ToolStripButton>(form, "toolStripButtonK").Checked);
+            Assert.True(Count(Picture(form), Color.FromArgb(0, 0, 0)) > 0);
+            Assert.Equal(right + 5 + 10, Area(Picture(form), boxes[4]).Right);
+            Click(form, "toolStripButtonK");
+            Assert.Equal(0, Count(Picture(form), Color.FromArgb(0, 0, 0)));
+
+            Get<ToolStripSplitButton>(form, "toolStripSplitButtonOkuyuki").PerformButtonClick();
+            Assert.True(Get<ToolStripMenuItem>(form, "小ToolStripMenuItem").Checked);
+            Click(form, "大ToolStripMenuItem");
+            Assert.Equal(right + 4 + 5, Area(Picture(form), boxes[4]).Right);
+            Click(form, "toolStripButtonH1");
+            Get<ToolStripSplitButton>(form, "toolStripSplitButtonHsize").PerformClick();
+            Assert.True(Get<ToolStripMenuItem>(form, "細いToolStripMenuItem").Checked);
+            Click(form, "太いToolStripMenuItem");
+            Assert.Equal(right + 3, Area(Picture(form), Box).Right);
+
+            // A new string's menus show its own thickness and depth.
+            Click(form, "toolStripButtonAdd");
+            Get<ToolStripSplitButton>(form, "toolStripSplitButtonHsize").PerformClick();
+            Assert.True(Get<ToolStripMenuItem>(form, "細いToolStripMenuItem").Checked);
+            Assert.False(Get<ToolStripMenuItem>(form, "太いToolStripMenuItem").Checked);
+            Click(form, "toolStripButtonH4");
+            Get<ToolStripSplitButton>(form, "toolStripSplitButtonOkuyuki").PerformButtonClick();
+            Assert.True(Get<ToolStripMenuItem>(form, "小ToolStripMenuItem").Checked);
+            Assert.False(Get<ToolStripMenuItem>(form, "大ToolStripMenuItem").Checked);
+        });
+    }
 }
