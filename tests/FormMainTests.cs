@@ -79,15 +79,18 @@ public class FormMainTests
         All<Button>(dialog).First(b => b.Text == text).PerformClick();
     }
 
-    // The colour dialog: its Red, Green and Blue boxes take the colour, then OK.
+    // The colour dialog: the colour is typed into its Red, Green and Blue boxes, then OK.
     static void PickColor(Color color)
     {
         Answer(dialog =>
         {
             TextBox[] boxes = All<TextBox>(dialog);
-            boxes[3].Text = color.R.ToString();
-            boxes[4].Text = color.G.ToString();
-            boxes[5].Text = color.B.ToString();
+            int[] values = { color.R, color.G, color.B };
+            for (int i = 0; i < 3; i++)
+            {
+                Raise(boxes[3 + i], "OnKeyPress", new KeyPressEventArgs('0'));
+                boxes[3 + i].Text = values[i].ToString();
+            }
             Press(dialog, "OK");
         });
     }
@@ -336,6 +339,72 @@ public class FormMainTests
             Get<ToolStripSplitButton>(form, "toolStripSplitButtonOkuyuki").PerformButtonClick();
             Assert.True(Get<ToolStripMenuItem>(form, "小ToolStripMenuItem").Checked);
             Assert.False(Get<ToolStripMenuItem>(form, "大ToolStripMenuItem").Checked);
+        });
+    }
+
+    [Fact]
+    public void ColourButtonsStoreTheChosenColour()
+    {
+        WithForm(form =>
+        {
+            ToolStripButton body = Get<ToolStripButton>(form, "toolStripButtonC0");
+            Color chosen = Color.FromArgb(10, 20, 30);
+            PickColor(chosen);
+            body.PerformClick();
+            Assert.Equal(chosen, body.BackColor);
+            Assert.Equal(Color.FromArgb(245, 235, 225), body.ForeColor);
+            Assert.True(Count(Picture(form), chosen) > 0);
+            Assert.Equal(0, Count(Picture(form), Body));
+
+            Color ring = Color.FromArgb(0, 200, 0);
+            PickColor(ring);
+            Click(form, "toolStripButtonC1");
+            Assert.True(Count(Picture(form), ring) > 0);
+
+            ToolStripButton box = Get<ToolStripButton>(form, "toolStripButtonBox");
+            box.PerformClick();
+            Assert.False(box.Checked);
+            Assert.Equal(0, Count(Picture(form), Box));
+            Color back = Color.FromArgb(1, 2, 3);
+            PickColor(back);
+            box.PerformClick();
+            Assert.True(box.Checked);
+            Assert.True(Count(Picture(form), back) > 0);
+        });
+    }
+
+    [Fact]
+    public void ScreenBackgroundTakesAColourOrAFittedImage()
+    {
+        WithForm(form =>
+        {
+            Color green = Color.FromArgb(0, 128, 0);
+            PickColor(green);
+            Click(form, "画面背景カラーToolStripMenuItem");
+            Assert.True(Get<ToolStripMenuItem>(form, "画面背景カラーToolStripMenuItem").Checked);
+            PictureBox box = Get<PictureBox>(form, "pictureBoxMain");
+            Assert.Equal(green.ToArgb(), Picture(form).GetPixel(box.Width - 1, box.Height - 1).ToArgb());
+
+            // A picture twice as wide as high fills the picture box's width.
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            Color magenta = Color.FromArgb(255, 0, 255);
+            using (Bitmap image = new Bitmap(200, 100))
+            {
+                using (Graphics g = Graphics.FromImage(image)) g.Clear(magenta);
+                image.Save(file);
+            }
+            PickFile(file, "Open");
+            Click(form, "画面背景画像ToolStripMenuItem");
+            Assert.True(Get<ToolStripMenuItem>(form, "画面背景画像ToolStripMenuItem").Checked);
+            Assert.False(Get<ToolStripMenuItem>(form, "画面背景カラーToolStripMenuItem").Checked);
+            Rectangle drawn = Area(Picture(form), magenta);
+            drawn.Inflate(2, 2);  // scaling blends the edge pixels
+            Assert.Equal(new Rectangle(0, 0, box.Width, box.Width / 2), drawn);
+
+            // Once the file has gone, the colour fills the picture again.
+            File.Delete(file);
+            Click(form, "toolStripButtonB");
+            Assert.Equal(green.ToArgb(), Picture(form).GetPixel(box.Width - 1, box.Height - 1).ToArgb());
         });
     }
 }
