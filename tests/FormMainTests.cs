@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -61,7 +62,7 @@ public class FormMainTests
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
             if (dialog == null) return;
             timer.Dispose();
             answer(dialog);
@@ -96,7 +97,8 @@ public class FormMainTests
     }
 
     // The file dialog: the file name is typed in, then the button pressed; returns the name it offered.
-    static Func<string> PickFile(string path, string button)
+    // A dialog that follows it is answered by then.
+    static Func<string> PickFile(string path, string button, Action<Form> then = null)
     {
         string offered = null;
         Answer(dialog =>
@@ -104,6 +106,7 @@ public class FormMainTests
             ComboBox name = All<ComboBox>(dialog)[1];
             offered = name.Text;
             name.Text = path;
+            if (then != null) Answer(then);
             Press(dialog, button);
         });
         return () => offered;
@@ -405,6 +408,49 @@ public class FormMainTests
             File.Delete(file);
             Click(form, "toolStripButtonB");
             Assert.Equal(green.ToArgb(), Picture(form).GetPixel(box.Width - 1, box.Height - 1).ToArgb());
+        });
+    }
+
+    [Fact]
+    public void SavingWritesThePictureInTheFormatOfItsExtension()
+    {
+        WithForm(form =>
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            ImageFormat[] formats = { ImageFormat.Jpeg, ImageFormat.Bmp, ImageFormat.Png, ImageFormat.Gif };
+            string[] extensions = { ".jpg", ".bmp", ".png", ".gif" };
+            for (int i = 0; i < formats.Length; i++)
+            {
+                string file = Path.Combine(folder, "picture" + extensions[i]);
+                Func<string> offered = PickFile(file, "Save");
+                Click(form, i % 2 == 0 ? "toolStripButtonSave" : "名前を付けて保存SToolStripMenuItem");
+                Assert.Equal("文字列１", offered());
+                using (Image saved = Image.FromFile(file))
+                {
+                    Assert.Equal(formats[i].Guid, saved.RawFormat.Guid);
+                }
+            }
+            // Quality 100 writes a larger file than the encoder's default quality.
+            using (Image png = Image.FromFile(Path.Combine(folder, "picture.png")))
+            using (MemoryStream usual = new MemoryStream())
+            {
+                Assert.True(Count(new Bitmap(png), Box) > 0);
+                png.Save(usual, ImageFormat.Jpeg);
+                Assert.True(new FileInfo(Path.Combine(folder, "picture.jpg")).Length > usual.Length * 3 / 2);
+            }
+
+            string wrong = Path.Combine(folder, "picture.txt");
+            string warning = null;
+            PickFile(wrong, "Save", box =>
+            {
+                warning = Get<string>(box, "msgbox_text");
+                Press(box, "OK");
+            });
+            Click(form, "toolStripButtonSave");
+            Assert.Equal("拡張子(.txt)に誤りがあります", warning);
+            Assert.Equal(4, Directory.GetFiles(folder).Length);
+            Directory.Delete(folder, true);
         });
     }
 }
