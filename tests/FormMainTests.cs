@@ -43,7 +43,7 @@ public class FormMainTests
 
     static void Raise(Control control, string method, EventArgs args)
     {
-        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
+        control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
     }
 
     static void Mouse(FormMain form, string method, MouseButtons button, int x, int y)
@@ -451,6 +451,24 @@ public class FormMainTests
             Assert.Equal("拡張子(.txt)に誤りがあります", warning);
             Assert.Equal(4, Directory.GetFiles(folder).Length);
             Directory.Delete(folder, true);
+        });
+    }
+
+    [Fact]
+    public void ResizeEndRedrawsAtTheNewSize()
+    {
+        WithForm(form =>
+        {
+            PictureBox box = Get<PictureBox>(form, "pictureBoxMain");
+            Color back = Color.FromArgb(208, 208, 208);
+            // The pointer is kept off the picture, whose first mouse event would redraw it.
+            Cursor.Position = new Point(0, 0);
+            Raise(box, "OnMouseLeave", EventArgs.Empty);
+            form.Size = new Size(form.Width + 100, form.Height + 100);
+            Application.DoEvents();
+            Assert.NotEqual(back.ToArgb(), Picture(form).GetPixel(box.Width - 1, box.Height - 1).ToArgb());
+            Raise(form, "OnResizeEnd", EventArgs.Empty);
+            Assert.Equal(back.ToArgb(), Picture(form).GetPixel(box.Width - 1, box.Height - 1).ToArgb());
         });
     }
 }
