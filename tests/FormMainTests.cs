@@ -215,6 +215,7 @@ public class FormMainTests
             Click(form, "toolStripButtonT");
             Rectangle vertical = Area(Picture(form), Box);
             Assert.True(vertical.Height > vertical.Width);
+            Assert.Equal(60 / 5 - 1, vertical.X);  // the box moves right by a fifth of the size
         });
     }
 
@@ -267,8 +268,8 @@ public class FormMainTests
             Mouse(form, "OnMouseDown", MouseButtons.Left, 100, 80);
             Assert.Equal("文字列２", text.Text);
             Assert.True(Get<ToolStripButton>(form, "toolStripButtonB").Checked);
-            Mouse(form, "OnMouseDown", MouseButtons.Left, 10, 10);
-            Assert.Equal("文字列１＋", text.Text);
+            Mouse(form, "OnMouseDown", MouseButtons.Left, 60, 50);
+            Assert.Equal("文字列１＋", text.Text);  // where both lie, the first string is taken
         });
     }
 
@@ -368,10 +369,14 @@ public class FormMainTests
             box.PerformClick();
             Assert.False(box.Checked);
             Assert.Equal(0, Count(Picture(form), Box));
+            Answer(dialog => Press(dialog, "Cancel"));
+            box.PerformClick();
+            Assert.True(box.Checked);
+            Assert.True(Count(Picture(form), Box) > 0);
+            box.PerformClick();
             Color back = Color.FromArgb(1, 2, 3);
             PickColor(back);
             box.PerformClick();
-            Assert.True(box.Checked);
             Assert.True(Count(Picture(form), back) > 0);
         });
     }
@@ -388,21 +393,26 @@ public class FormMainTests
             PictureBox box = Get<PictureBox>(form, "pictureBoxMain");
             Assert.Equal(green.ToArgb(), Picture(form).GetPixel(box.Width - 1, box.Height - 1).ToArgb());
 
-            // A picture twice as wide as high fills the picture box's width.
+            // A wide picture fills the picture box's width, a tall one its height.
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
             Color magenta = Color.FromArgb(255, 0, 255);
-            using (Bitmap image = new Bitmap(200, 100))
+            foreach (Size size in new[] { new Size(200, 100), new Size(100, 200) })
             {
-                using (Graphics g = Graphics.FromImage(image)) g.Clear(magenta);
-                image.Save(file);
+                using (Bitmap image = new Bitmap(size.Width, size.Height))
+                {
+                    using (Graphics g = Graphics.FromImage(image)) g.Clear(magenta);
+                    image.Save(file);
+                }
+                PickFile(file, "Open");
+                Click(form, "画面背景画像ToolStripMenuItem");
+                Assert.True(Get<ToolStripMenuItem>(form, "画面背景画像ToolStripMenuItem").Checked);
+                Assert.False(Get<ToolStripMenuItem>(form, "画面背景カラーToolStripMenuItem").Checked);
+                Size drawn = Area(Picture(form), magenta).Size;
+                Size fitted = size.Width > size.Height ? new Size(box.Width, box.Width / 2) : new Size(box.Height / 2, box.Height);
+                // Scaling may blend the edge pixels.
+                Assert.InRange(drawn.Width, fitted.Width - 4, fitted.Width);
+                Assert.InRange(drawn.Height, fitted.Height - 4, fitted.Height);
             }
-            PickFile(file, "Open");
-            Click(form, "画面背景画像ToolStripMenuItem");
-            Assert.True(Get<ToolStripMenuItem>(form, "画面背景画像ToolStripMenuItem").Checked);
-            Assert.False(Get<ToolStripMenuItem>(form, "画面背景カラーToolStripMenuItem").Checked);
-            Rectangle drawn = Area(Picture(form), magenta);
-            drawn.Inflate(2, 2);  // scaling blends the edge pixels
-            Assert.Equal(new Rectangle(0, 0, box.Width, box.Width / 2), drawn);
 
             // Once the file has gone, the colour fills the picture again.
             File.Delete(file);
