@@ -26,6 +26,7 @@ public class FormMainTests
             {
                 try { body(form); }
                 catch (Exception ex) { error = ex; }
+                error = answerError ?? error;
                 if (!form.IsDisposed) form.Close();
             };
             Application.Run(form);
@@ -56,6 +57,8 @@ public class FormMainTests
         Get<ToolStripItem>(form, item).PerformClick();
     }
 
+    [ThreadStatic] static Exception answerError;
+
     // Answers the next modal dialog from a Forms timer, while the click that opens it runs.
     static void Answer(Action<Form> answer)
     {
@@ -65,7 +68,12 @@ public class FormMainTests
             Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
             if (dialog == null) return;
             timer.Dispose();
-            answer(dialog);
+            try { answer(dialog); }
+            catch (Exception ex)
+            {
+                answerError = ex;
+                dialog.Close();
+            }
         };
         timer.Start();
     }
