@@ -597,8 +597,6 @@ namespace Mojisaku
             this.toolStripComboBoxFontSize.Items.AddRange(new object[] {
             "6",
             "7",
-            "6",
-            "7",
             "8",
             "9",
             "10",
