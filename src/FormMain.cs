@@ -192,6 +192,7 @@ namespace Mojisaku
         {
             AboutBox box = new AboutBox();
             box.ShowDialog();
+            box.Dispose();
         }
 
         /// <summary>
