@@ -1475,7 +1475,13 @@ namespace Mojisaku
                 this.backImage = this.openFileDialog1.FileName;
                 // The path and the loaded image are kept together. viewImage uses the image only
                 // while the path still exists on disk.
+                Image oldImg = this.img;
                 this.img = Image.FromFile(this.backImage);
+                // メモリ開放
+                if (oldImg != null)
+                {
+                    oldImg.Dispose();
+                }
                 viewImage(true, false);  // 画像表示調整
 
                 this.Cursor = Cursors.Default;
