@@ -1005,7 +1005,7 @@ namespace Mojisaku
         /// <summary>
         /// エンコード情報取得
         /// </summary>
-        private static ImageCodecInfo GetEncoderInfo(String mineType)
+        private static ImageCodecInfo GetEncoderInfo(String mimeType)
         {
             ImageCodecInfo[] encoders;
             encoders = ImageCodecInfo.GetImageEncoders();
@@ -1013,7 +1013,7 @@ namespace Mojisaku
             {
                 // The MIME type is compared exactly, so the case must match the encoder's own
                 // string.
-                if (encoder.MimeType == mineType)
+                if (encoder.MimeType == mimeType)
                 {
                     return encoder;
                 }
