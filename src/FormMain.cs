@@ -444,7 +444,7 @@ namespace Mojisaku
                                 // Type 0 has no rings, so the shadow is a single copy offset by 10
                                 // in both directions.
                                 g.DrawString(this.fSet[idx].mojiretsu, font,
-                                    brush, this.fSet[idx].left + 10, this.fSet[idx].top + zure, f);
+                                    brush, this.fSet[idx].left + zure, this.fSet[idx].top + zure, f);
                             }
                             // 本体
                             brush = new SolidBrush(Color.FromArgb(255, this.fSet[idx].color0_0));
